@@ -288,8 +288,8 @@ namespace WindowsFormsApplication10
 
         }
         /// <summary>
-        /// Returns true only when smtp.Send completes, and false on any send failure. Port 587 with
-        /// EnableSsl upgrades the connection with STARTTLS. Timeout is in milliseconds.
+        /// Returns true only when smtp.Send completes, and false on any send failure. Host, port and
+        /// SSL come from the mail settings in App.config. Timeout is in milliseconds.
         /// </summary>
         private bool GmailSend(double tempValue, double threshold)
         {
@@ -302,9 +302,6 @@ namespace WindowsFormsApplication10
                 string body = String.Format("TEMPERATURE = {0} 'C, Threshold={1}'C !\nALERT: Temperature Exceeds Value",tempValue,threshold);
 
                 SmtpClient smtp = new SmtpClient();
-                smtp.Host = "smtp.gmail.com";
-                smtp.Port = 587;
-                smtp.EnableSsl = true;
                 smtp.DeliveryMethod = SmtpDeliveryMethod.Network;
                 smtp.Credentials = new System.Net.NetworkCredential(fromAddress.Address, fromPassword);
                 smtp.Timeout = 20000;
@@ -335,6 +332,23 @@ namespace WindowsFormsApplication10
                 // This rate has to match the device at the other end of the link.
                 serialPort1.BaudRate = 115200;
                 serialPort1.Open();
+                // Mono never raises DataReceived, so there a reader thread calls the handler
+                // whenever bytes are waiting, until this port closes.
+                if (Type.GetType("Mono.Runtime") != null)
+                {
+                    SerialPort port = serialPort1;
+                    new Thread(() =>
+                    {
+                        try
+                        {
+                            while (port.IsOpen)
+                                if (port.BytesToRead > 0) serialPort1_DataReceived(port, null); else Thread.Sleep(20);
+                        }
+                        catch
+                        {
+                        }
+                    }) { IsBackground = true }.Start();
+                }
                 // Speech control starts only after the port opens. If Open throws, no recognizer
                 // is created and polling stays off.
                 RecognizeSpeechAndControlRobot();
@@ -477,7 +491,6 @@ namespace WindowsFormsApplication10
                 {
                     try
                     {
-                        Forward();
                         ClockWise();
                         iotClient.DeleteCommand(projId, ipAddress);
                     }
@@ -614,7 +627,7 @@ namespace WindowsFormsApplication10
 
         private void btnBaseClockwise_Click(object sender, EventArgs e)
         {
-            Forward();
+            ClockWise();
         }
 
         private void btnShoulderDown_Click(object sender, EventArgs e)
@@ -963,11 +976,11 @@ namespace WindowsFormsApplication10
             }
             if (command.Equals("anticlockwise"))
             {
-                ClockWise();
+                AntiClockWise();
             }
             if (command.Equals("clockwise"))
             {
-                AntiClockWise();
+                ClockWise();
             }
         }
         private static void _recognizeSpeechAndWriteToConsole_SpeechRecognitionRejected(object sender, SpeechRecognitionRejectedEventArgs e)
