@@ -98,7 +98,8 @@ namespace System.Speech.Recognition
             string line;
             while ((line = input.ReadLine()) != null)
             {
-                string said = line.Trim();
+                // A terminal may hand over a NUL before the first line; it is no part of speech.
+                string said = line.Replace("\0", "").Trim();
                 if (said.Length == 0)
                 {
                     continue;

@@ -29,9 +29,10 @@ namespace ArduinoSerial.Tests
         private readonly Process device;
         private readonly List<byte> received = new List<byte>();
 
-        public ProgramHost()
+        /// <param name="utterances">What the voice stand-in hears after Connect, one a line.</param>
+        public ProgramHost(string utterances = "")
         {
-            Console.SetIn(new StringReader(""));
+            Console.SetIn(new StringReader(utterances));
             device = Process.Start(new ProcessStartInfo("socat", "PTY,link=" + PortName + ",raw,echo=0 STDIO")
             {
                 UseShellExecute = false,
@@ -149,7 +150,7 @@ namespace ArduinoSerial.Tests
         public void Dispose()
         {
             OnUi(() => { Get<Button>("button3").PerformClick(); Form.Close(); return 0; });
-            device.Kill();
+            Process.Start("kill", device.Id.ToString()).WaitForExit();
             device.WaitForExit();
         }
     }

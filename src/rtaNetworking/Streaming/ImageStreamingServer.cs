@@ -13,7 +13,7 @@ namespace rtaNetworking.Streaming
     /// </summary>
     public class ImageStreamingServer
     {
-        private const string Boundary = "--frameboundary";
+        private const string Boundary = "frameboundary";
 
         /// <summary>
         /// The frame that is sent next; null until the camera gives one.
