@@ -1,5 +1,6 @@
 using System;
-using System.ServiceModel;
+using System.Diagnostics;
+using System.Net;
 using System.Threading;
 using ArduinoSerial.ServiceReference1;
 using EncryptStringSample;
@@ -9,16 +10,32 @@ using Xunit;
 namespace ArduinoSerial.Tests
 {
     /// <summary>
-    /// The IoT service stand-in at the address in App.config, open for the whole class: Mono's
-    /// HTTP listener does not answer again once closed and reopened on the same address.
+    /// The IoT service stand-in in a process of its own at the address in App.config, for the
+    /// whole class: hosted inside the test process, its requests starve behind the program's
+    /// blocked polling workers under Mono.
     /// </summary>
     public sealed class IoTServiceFixture : IDisposable
     {
-        private readonly ServiceHost host = IoTService.IoTService.Open("http://localhost:8733/IoTService.asmx");
+        private readonly Process service = Process.Start(new ProcessStartInfo("mono", "IoTService.exe")
+        {
+            UseShellExecute = false,
+            RedirectStandardOutput = true,
+            WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory
+        });
+
+        public IoTServiceFixture()
+        {
+            // Mono's two connections a host, shared by the program's polling workers and the
+            // test's own calls, leave calls hanging until they time out.
+            ServicePointManager.FindServicePoint(new Uri("http://localhost:8733/IoTService.asmx")).ConnectionLimit = 64;
+            Assert.StartsWith("IoT service listening", service.StandardOutput.ReadLine());
+            new Thread(() => service.StandardOutput.ReadToEnd()) { IsBackground = true }.Start();
+        }
 
         public void Dispose()
         {
-            host.Close();
+            service.Kill();
+            service.WaitForExit();
         }
     }
 

@@ -150,8 +150,9 @@ namespace ArduinoSerial.Tests
         public void Dispose()
         {
             OnUi(() => { Get<Button>("button3").PerformClick(); Form.Close(); return 0; });
-            Process.Start("kill", device.Id.ToString()).WaitForExit();
+            device.Kill();
             device.WaitForExit();
+            File.Delete(PortName);
         }
     }
 }
