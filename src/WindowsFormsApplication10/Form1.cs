@@ -29,7 +29,7 @@ namespace WindowsFormsApplication10
         string projId = "UROBI";
         int start = -1;
         double temp = 0.0;
-        double th = 0.5;
+        double th = 40;
         bool gmailResult = false;
         string ipAddress = "";
        
@@ -195,7 +195,7 @@ namespace WindowsFormsApplication10
                     // 31.5.
                     temp = double.Parse(val);
                     // The mail alert compares against th, and threshold is not read here. Example:
-                    // with th at 0.5, any reading above 0.5, such as 31.5, starts a mail.
+                    // with th at 40, a reading of 45.5 starts a mail and room temperature does not.
                     if (temp > th)
                     {
                         // timerNotificationAlert is a 30-second cooldown, and no new mail starts
@@ -305,6 +305,7 @@ namespace WindowsFormsApplication10
                 smtp.DeliveryMethod = SmtpDeliveryMethod.Network;
                 smtp.Credentials = new System.Net.NetworkCredential(fromAddress.Address, fromPassword);
                 smtp.Timeout = 20000;
+                using (smtp)
                 using (MailMessage message = new MailMessage(fromAddress, toAddress)
                 {
                     Subject = subject,
@@ -317,7 +318,7 @@ namespace WindowsFormsApplication10
                     }
                     catch
                     {
-                        labCommandStat.Text = "Could Not Send Mail";
+                        labCommandStat.Invoke((MethodInvoker)(() => labCommandStat.Text = "Could Not Send Mail"));
                         return false;
                     }
                 }
@@ -384,6 +385,7 @@ namespace WindowsFormsApplication10
 
         private void timer1_Tick(object sender, EventArgs e)
         {
+           t.Elapsed -= new System.Timers.ElapsedEventHandler(t_Elapsed);
            t.Elapsed += new System.Timers.ElapsedEventHandler(t_Elapsed);
             // Turning timNotDelay off lets the next value above 800 post a notification again.
             timNotDelay.Enabled=false;
@@ -425,16 +427,20 @@ namespace WindowsFormsApplication10
 
         private void timPollCommands_Tick(object sender, EventArgs e)
         {
-            // The timer is re-enabled as soon as the worker starts, not when it ends. A poll
-            // therefore begins every 300 ms even if the previous call is still waiting on the
-            // service.
+            // A tick while the previous poll is still waiting on the service starts none, so a
+            // pending command is fetched and run only once.
+            if (bw != null && bw.IsBusy)
+            {
+                return;
+            }
             timPollCommands.Enabled = false;
-            BackgroundWorker bw = new BackgroundWorker();
+            bw = new BackgroundWorker();
             bw.DoWork += new DoWorkEventHandler(bw_DoWork);
             bw.WorkerSupportsCancellation = true;
             bw.RunWorkerAsync();
             timPollCommands.Enabled = true;
         }
+        BackgroundWorker bw;
         void bw_DoWork(object sender, DoWorkEventArgs e)
         {
             try
@@ -664,7 +670,9 @@ namespace WindowsFormsApplication10
             // Runs from Application.Idle, so it works on the UI thread and its rate follows how
             // often the message loop goes idle. Frames are scaled to 320 x 240 first, so all pixel
             // thresholds below are in that scale.
-            currentFrame = grabber.QueryFrame().Resize(320, 240, Emgu.CV.CvEnum.INTER.CV_INTER_CUBIC);
+            // Each image and bitmap made for a frame is disposed once used.
+            using (Image<Bgr, byte> frame = grabber.QueryFrame())
+                currentFrame = frame.Resize(320, 240, Emgu.CV.CvEnum.INTER.CV_INTER_CUBIC);
             //Convert it to Grayscale
             gray = currentFrame.Convert<Gray, Byte>();
 
@@ -675,15 +683,21 @@ namespace WindowsFormsApplication10
           10,
           Emgu.CV.CvEnum.HAAR_DETECTION_TYPE.DO_CANNY_PRUNING,
           new Size(20, 20));
+            gray.Dispose();
             // The motion detector works on its own bitmap, so the frame is rebuilt from it. Face
             // boxes and the head label are then drawn over the detector's output.
             Bitmap bm = currentFrame.ToBitmap();
             detector.ProcessFrame(ref bm);
+            currentFrame.Dispose();
             currentFrame = new Image<Bgr, byte>(bm);
+            bm.Dispose();
             //Action for each element detected
             foreach (MCvAvgComp f in facesDetected[0])
             {
-                result = currentFrame.Copy(f.rect).Convert<Gray, byte>().Resize(100, 100, Emgu.CV.CvEnum.INTER.CV_INTER_CUBIC);
+                if (result != null) result.Dispose();
+                using (Image<Bgr, byte> part = currentFrame.Copy(f.rect))
+                using (Image<Gray, byte> partGray = part.Convert<Gray, byte>())
+                    result = partGray.Resize(100, 100, Emgu.CV.CvEnum.INTER.CV_INTER_CUBIC);
                 currentFrame.Draw(f.rect, new Bgr(Color.Red), 2);
                  x = f.rect.Left;
                  y = f.rect.Top;
@@ -769,9 +783,9 @@ namespace WindowsFormsApplication10
                      }
                  }
             }
-            // This switch runs on every frame, with or without a face. head is cleared only inside
-            // the face loop, so the last command is sent again on each frame until a face is seen.
-            switch (head)
+            // The switch acts only on a frame with a face. head is cleared by the next face frame,
+            // so a gesture is sent once, and frames without a face send nothing.
+            switch (facesDetected[0].Length > 0 ? head : HeadState.NONE)
             {
                 case HeadState.UP:
                     currentFrame.Draw("UP", ref font, new Point(20, 20), new Bgr(0, 255, 0));
@@ -796,17 +810,21 @@ namespace WindowsFormsApplication10
                     break;
                
             }
+            Image shown = pictureBox1.Image;
             pictureBox1.Image = currentFrame.ToBitmap();
+            if (shown != null) shown.Dispose();
             fno++;
             detector.drawGesture = false;
             try
             {
                 // Encryption errors are swallowed, so the streaming server keeps the last frame
                 // that encrypted without error.
-                ImageStreamingServer.camImage = StringCipher.EncryptImage(currentFrame.ToBitmap(),"YOUR_IMAGE_KEY");
+                using (Bitmap streamed = currentFrame.ToBitmap())
+                    ImageStreamingServer.camImage = StringCipher.EncryptImage(streamed,"YOUR_IMAGE_KEY");
             }
             catch
             { }
+            currentFrame.Dispose();
         }
 
         private void button4_Click(object sender, EventArgs e)
@@ -831,6 +849,8 @@ namespace WindowsFormsApplication10
             {
                 detector = null;
                 Application.Idle -= FrameGrabber;
+                // Releases the camera, so that Start Camera can open it again.
+                grabber.Dispose();
                 cameraStarted = false;
                 button4.Text = "Start Camera";
             }
@@ -869,6 +889,8 @@ namespace WindowsFormsApplication10
             // and change how Display parses numbers.
             System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
             System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("en-GB");
+            // A recognizer left from an earlier Connect stops listening, so a phrase runs once.
+            if (_recognizer != null) _recognizer.Dispose();
             _recognizer = new SpeechRecognitionEngine();
             _recognizer.RequestRecognizerUpdate();
             // Each phrase is its own single-phrase grammar, so only these exact words are

@@ -1,6 +1,7 @@
 // Stand-in for the webcam, a device this machine lacks: it plays the image files of the folder
 // named by the environment variable CAMERA_FRAMES, in name order, one a frame, starting again
-// after the last; without that folder every frame is plain grey, 640 x 480.
+// after the last; without that folder every frame is plain grey, 640 x 480. Like a webcam, it is
+// held by one capture at a time, until that capture is disposed.
 using System;
 using System.Drawing;
 using System.IO;
@@ -8,13 +9,22 @@ using Emgu.CV.Structure;
 
 namespace Emgu.CV
 {
-    public class Capture
+    public class Capture : IDisposable
     {
+        private static Capture holder;
         private readonly string[] files = new string[0];
         private int next;
 
         public Capture()
         {
+            lock (typeof(Capture))
+            {
+                if (holder != null)
+                {
+                    throw new InvalidOperationException("The camera is in use.");
+                }
+                holder = this;
+            }
             string folder = Environment.GetEnvironmentVariable("CAMERA_FRAMES");
             if (!string.IsNullOrEmpty(folder) && Directory.Exists(folder))
             {
@@ -39,6 +49,17 @@ namespace Emgu.CV
             using (Bitmap frame = new Bitmap(file))
             {
                 return new Image<Bgr, byte>(frame);
+            }
+        }
+
+        public void Dispose()
+        {
+            lock (typeof(Capture))
+            {
+                if (holder == this)
+                {
+                    holder = null;
+                }
             }
         }
     }

@@ -2,7 +2,8 @@
 // notifications from. It hosts the program's own IoTServiceSoap contract with basicHttpBinding
 // at http://localhost:8733/IoTService.asmx (or the address given as the first argument), keeps
 // one command and a list of notifications for each project id and panel address in memory, and
-// prints each call.
+// prints each call. A second argument, in milliseconds, is how long CommandToExecute takes to
+// answer, as over a slow network.
 using System;
 using System.Collections.Generic;
 using System.ServiceModel;
@@ -23,6 +24,7 @@ namespace IoTService
         }
 
         private readonly Dictionary<string, Panel> panels = new Dictionary<string, Panel>();
+        private static int commandDelay;
 
         private Panel Find(string call, string projId, string ip, string detail)
         {
@@ -53,6 +55,7 @@ namespace IoTService
         public CommandToExecuteResponse CommandToExecute(CommandToExecuteRequest request)
         {
             CommandToExecuteRequestBody b = request.Body;
+            Thread.Sleep(commandDelay);
             lock (panels)
             {
                 Panel panel = Find("CommandToExecute", b.projId, b.ip, "");
@@ -125,6 +128,7 @@ namespace IoTService
         static void Main(string[] args)
         {
             string address = args.Length > 0 ? args[0] : "http://localhost:8733/IoTService.asmx";
+            commandDelay = args.Length > 1 ? int.Parse(args[1]) : 0;
             Open(address);
             Console.WriteLine("IoT service listening at " + address);
             Thread.Sleep(Timeout.Infinite);

@@ -56,10 +56,17 @@ namespace System.Speech.Recognition
     {
     }
 
-    public class SpeechRecognitionEngine
+    public class SpeechRecognitionEngine : IDisposable
     {
+        /// <summary>
+        /// The engines recognizing now: every one of them hears each utterance, as from one
+        /// microphone.
+        /// </summary>
+        private static readonly List<SpeechRecognitionEngine> listening = new List<SpeechRecognitionEngine>();
+        private static IO.TextReader heard;
         private readonly List<Grammar> grammars = new List<Grammar>();
         private IO.TextReader input;
+        private RecognizeMode mode;
 
         public event EventHandler<SpeechRecognizedEventArgs> SpeechRecognized;
         public event EventHandler<SpeechRecognitionRejectedEventArgs> SpeechRecognitionRejected;
@@ -85,15 +92,32 @@ namespace System.Speech.Recognition
         }
 
         /// <summary>
-        /// Reads utterances on a background thread: Single stops after the first recognition,
-        /// Multiple reads until the input ends.
+        /// Starts hearing the input, read on a background thread: Single stops after the first
+        /// recognition, Multiple goes on until the input ends or the engine is disposed.
         /// </summary>
         public void RecognizeAsync(RecognizeMode mode)
         {
-            new Thread(() => Recognize(mode)) { IsBackground = true }.Start();
+            this.mode = mode;
+            lock (listening)
+            {
+                listening.Add(this);
+                if (heard != input)
+                {
+                    heard = input;
+                    new Thread(() => Listen(input)) { IsBackground = true }.Start();
+                }
+            }
         }
 
-        private void Recognize(RecognizeMode mode)
+        public void Dispose()
+        {
+            lock (listening)
+            {
+                listening.Remove(this);
+            }
+        }
+
+        private static void Listen(IO.TextReader input)
         {
             string line;
             while ((line = input.ReadLine()) != null)
@@ -104,21 +128,34 @@ namespace System.Speech.Recognition
                 {
                     continue;
                 }
-                Grammar match;
-                lock (grammars)
+                SpeechRecognitionEngine[] engines;
+                lock (listening)
                 {
-                    match = grammars.Find(g => string.Equals(g.Phrase, said, StringComparison.OrdinalIgnoreCase));
+                    engines = listening.FindAll(e => e.input == input).ToArray();
                 }
-                if (match == null)
+                foreach (SpeechRecognitionEngine engine in engines)
                 {
-                    SpeechRecognitionRejected?.Invoke(this, new SpeechRecognitionRejectedEventArgs());
-                    continue;
+                    engine.Hear(said);
                 }
-                SpeechRecognized?.Invoke(this, new SpeechRecognizedEventArgs(new RecognitionResult(match.Phrase)));
-                if (mode == RecognizeMode.Single)
-                {
-                    return;
-                }
+            }
+        }
+
+        private void Hear(string said)
+        {
+            Grammar match;
+            lock (grammars)
+            {
+                match = grammars.Find(g => string.Equals(g.Phrase, said, StringComparison.OrdinalIgnoreCase));
+            }
+            if (match == null)
+            {
+                SpeechRecognitionRejected?.Invoke(this, new SpeechRecognitionRejectedEventArgs());
+                return;
+            }
+            SpeechRecognized?.Invoke(this, new SpeechRecognizedEventArgs(new RecognitionResult(match.Phrase)));
+            if (mode == RecognizeMode.Single)
+            {
+                Dispose();
             }
         }
     }

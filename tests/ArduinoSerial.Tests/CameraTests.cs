@@ -30,14 +30,14 @@ namespace ArduinoSerial.Tests
             Directory.Delete(folder, true);
         }
 
-        private void DrawFace(int x, int y)
+        private void DrawFace(int x, int y, string name = "frame.png")
         {
             using (Bitmap frame = new Bitmap(320, 240))
             using (Graphics g = Graphics.FromImage(frame))
             {
                 g.Clear(Color.FromArgb(20, 20, 20));
                 g.FillRectangle(Brushes.White, x, y, 40, 40);
-                string temp = Path.Combine(folder, "frame.tmp"), target = Path.Combine(folder, "frame.png");
+                string temp = Path.Combine(folder, "frame.tmp"), target = Path.Combine(folder, name);
                 frame.Save(temp, ImageFormat.Png);
                 if (File.Exists(target))
                 {
@@ -110,6 +110,16 @@ namespace ArduinoSerial.Tests
 
                 DrawFace(100, 80);
                 WaitFrames(program, 20);
+                Assert.Empty(program.Received());
+                program.Click("button4");
+
+                // The camera opens again and plays a face that moves down, then a frame whose
+                // face is off the view, and so on: the gesture moves the shoulder once.
+                DrawFace(100, 140);
+                DrawFace(-40, 0, "none.png");
+                program.Click("button4");
+                Assert.Equal(new byte[] { 7, 0 }, program.TakeReceived(2));
+                WaitFrames(program, 10);
                 Assert.Empty(program.Received());
                 program.Click("button4");
             }

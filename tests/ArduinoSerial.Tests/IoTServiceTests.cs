@@ -12,11 +12,12 @@ namespace ArduinoSerial.Tests
     /// <summary>
     /// The IoT service stand-in in a process of its own at the address in App.config, for the
     /// whole class: hosted inside the test process, its requests starve behind the program's
-    /// blocked polling workers under Mono.
+    /// blocked polling workers under Mono. Its CommandToExecute takes 500 ms, longer than the
+    /// program's poll interval.
     /// </summary>
     public sealed class IoTServiceFixture : IDisposable
     {
-        private readonly Process service = Process.Start(new ProcessStartInfo("mono", "IoTService.exe")
+        private readonly Process service = Process.Start(new ProcessStartInfo("mono", "IoTService.exe http://localhost:8733/IoTService.asmx 500")
         {
             UseShellExecute = false,
             RedirectStandardOutput = true,
@@ -74,7 +75,12 @@ namespace ArduinoSerial.Tests
                 IoTServiceSoap service = client;
                 string ip = program.Form.LocalIPAddress();
                 Action<string> insert = command => service.InsertCommand(new InsertCommandRequest(new InsertCommandRequestBody("UROBI", ip, command)));
+                // A command waiting before Connect runs once, though each poll outlasts the
+                // poll interval.
+                insert(StringCipher.Encrypt("open jaw", "YOUR_COMMAND_KEY"));
                 program.Connect();
+                Assert.Equal(new byte[] { 8, 1 }, program.TakeReceived(2));
+                ProgramHost.WaitFor(() => client.CommandToExecute("UROBI", ip) == "");
 
                 string other = StringCipher.Encrypt("forward", "ANOTHER_KEY");
                 insert(other);
