@@ -77,9 +77,9 @@ namespace ArduinoSerial.Tests
                 Action<string> insert = command => service.InsertCommand(new InsertCommandRequest(new InsertCommandRequestBody("UROBI", ip, command)));
                 // A command waiting before Connect runs once, though each poll outlasts the
                 // poll interval.
-                insert(StringCipher.Encrypt("open jaw", "YOUR_COMMAND_KEY"));
+                insert(StringCipher.Encrypt("clockwise", "YOUR_COMMAND_KEY"));
                 program.Connect();
-                Assert.Equal(new byte[] { 8, 1 }, program.TakeReceived(2));
+                Assert.Equal(new byte[] { 7, 5 }, program.TakeReceived(2));
                 ProgramHost.WaitFor(() => client.CommandToExecute("UROBI", ip) == "");
 
                 string other = StringCipher.Encrypt("forward", "ANOTHER_KEY");
