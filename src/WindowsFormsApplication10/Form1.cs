@@ -29,7 +29,7 @@ namespace WindowsFormsApplication10
         string projId = "UROBI";
         int start = -1;
         double temp = 0.0;
-        double th = 40;
+        double tempThreshold = 40;
         bool gmailResult = false;
         string ipAddress = "";
        
@@ -37,12 +37,12 @@ namespace WindowsFormsApplication10
         public double threshold = 250;
 
         string s = "";
-        string mydata = "";
+        string logRecord = "";
         Emgu.CV.Structure.MCvFont font = new Emgu.CV.Structure.MCvFont(Emgu.CV.CvEnum.FONT.CV_FONT_HERSHEY_TRIPLEX, 0.5d, 0.5d);   //Constructor of Font
         Image<Gray, byte> TrainedFace = null;
         Image<Gray, byte> gray = null;
-        double x1 = -1;
-        double y1 = -1;
+        double referenceX = -1;
+        double referenceY = -1;
         private double x;
         private double y;
         enum HeadState
@@ -55,21 +55,21 @@ namespace WindowsFormsApplication10
         };
         HeadState head = HeadState.NONE;
         /// <summary>
-        /// nn is the number of face frames left before another head gesture may fire. It is 18
-        /// after each gesture.
+        /// gestureCooldown is the number of face frames left before another head gesture may fire.
+        /// It is 18 after each gesture.
         /// </summary>
-        int nn=0;
-        int fno = 0;
+        int gestureCooldown=0;
+        int frameCount = 0;
         bool cameraStarted = false;
         MotionDetector1 detector = null;
         System.Timers.Timer t = new System.Timers.Timer();
-        private DataHandler MyDlg;
+        private DataHandler displayHandler;
         private Graphics g;
         private Bitmap bmp;
         public Form1()
         {
             InitializeComponent();
-            MyDlg = new DataHandler(Display);
+            displayHandler = new DataHandler(Display);
             
 
             
@@ -194,24 +194,25 @@ namespace WindowsFormsApplication10
                     // RecognizeSpeechAndControlRobot sets to en-GB on Connect, so "31.5" reads as
                     // 31.5.
                     temp = double.Parse(val);
-                    // The mail alert compares against th, and threshold is not read here. Example:
-                    // with th at 40, a reading of 45.5 starts a mail and room temperature does not.
-                    if (temp > th)
+                    // The mail alert compares against tempThreshold, and threshold is not read here.
+                    // Example: with tempThreshold at 40, a reading of 45.5 starts a mail and room
+                    // temperature does not.
+                    if (temp > tempThreshold)
                     {
                         // timerNotificationAlert is a 30-second cooldown, and no new mail starts
-                        // while it is enabled. Example: readings above th at 0 s, 10 s and 35 s
-                        // send mail only at 0 s and 35 s.
+                        // while it is enabled. Example: readings above tempThreshold at 0 s, 10 s and
+                        // 35 s send mail only at 0 s and 35 s.
                         if (!timerNotificationAlert.Enabled)
                         {
-                            BackgroundWorker bw1 = new BackgroundWorker();
-                            bw1.WorkerSupportsCancellation = true;
-                            bw1.WorkerReportsProgress = true;
-                            bw1.DoWork += new DoWorkEventHandler(bw1_DoWork);
-                            bw1.RunWorkerCompleted += new RunWorkerCompletedEventHandler(bw1_RunWorkerCompleted);
+                            BackgroundWorker mailWorker = new BackgroundWorker();
+                            mailWorker.WorkerSupportsCancellation = true;
+                            mailWorker.WorkerReportsProgress = true;
+                            mailWorker.DoWork += new DoWorkEventHandler(mailWorker_DoWork);
+                            mailWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(mailWorker_RunWorkerCompleted);
                             // Sending runs on a worker so that the SMTP timeout of up to 20
                             // seconds does not freeze the form. The result comes back through
                             // gmailResult.
-                            bw1.RunWorkerAsync();
+                            mailWorker.RunWorkerAsync();
                             
                             timerNotificationAlert.Enabled = true;
                         }
@@ -227,8 +228,8 @@ namespace WindowsFormsApplication10
             {
                 // A line holding a bare integer is a second kind of reading. "T:" lines fail
                 // int.Parse here and are skipped.
-                int temps = int.Parse(s);
-                if (temps > 800)
+                int reading = int.Parse(s);
+                if (reading > 800)
                 {
                     // timNotDelay limits the service notification to one every 20 seconds, and
                     // timer1_Tick turns it off again.
@@ -248,7 +249,7 @@ namespace WindowsFormsApplication10
         /// Raised on the UI thread, because the worker was started from it, so the label can be set
         /// directly.
         /// </summary>
-        void bw1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        void mailWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             if (gmailResult)
             {
@@ -260,9 +261,9 @@ namespace WindowsFormsApplication10
             }
         }
 
-        void bw1_DoWork(object sender, DoWorkEventArgs e)
+        void mailWorker_DoWork(object sender, DoWorkEventArgs e)
         {
-            gmailResult = GmailSend(temp, th);
+            gmailResult = GmailSend(temp, tempThreshold);
         }
 
         private void button1_Click(object sender, EventArgs e)
@@ -372,14 +373,14 @@ namespace WindowsFormsApplication10
             Data.SharedText = serialPort1.ReadLine();
             // DataReceived fires on a thread-pool thread, so the line is handed to Display on the
             // UI thread through BeginInvoke. The logging below goes on without waiting for it.
-            this.BeginInvoke(MyDlg, new object[] {Data.SharedText});
+            this.BeginInvoke(displayHandler, new object[] {Data.SharedText});
             TimeSpan ts = DateTime.Now.Subtract(startTime);
             // Each record is the elapsed milliseconds since Connect, a tab, then the line.
             // Example: "T:31.5" read 1500 ms after Connect becomes "1500\tT:31.5\n".
-            mydata = ts.TotalMilliseconds.ToString() + "\t"+ Data.SharedText+"\n";
+            logRecord = ts.TotalMilliseconds.ToString() + "\t"+ Data.SharedText+"\n";
             // The path is relative, so the file is written to the process's working directory and
             // grows for as long as data arrives.
-            File.AppendAllText(@"elapsed.txt", mydata);
+            File.AppendAllText(@"elapsed.txt", logRecord);
 
         }
 
@@ -429,19 +430,19 @@ namespace WindowsFormsApplication10
         {
             // A tick while the previous poll is still waiting on the service starts none, so a
             // pending command is fetched and run only once.
-            if (bw != null && bw.IsBusy)
+            if (pollWorker != null && pollWorker.IsBusy)
             {
                 return;
             }
             timPollCommands.Enabled = false;
-            bw = new BackgroundWorker();
-            bw.DoWork += new DoWorkEventHandler(bw_DoWork);
-            bw.WorkerSupportsCancellation = true;
-            bw.RunWorkerAsync();
+            pollWorker = new BackgroundWorker();
+            pollWorker.DoWork += new DoWorkEventHandler(pollWorker_DoWork);
+            pollWorker.WorkerSupportsCancellation = true;
+            pollWorker.RunWorkerAsync();
             timPollCommands.Enabled = true;
         }
-        BackgroundWorker bw;
-        void bw_DoWork(object sender, DoWorkEventArgs e)
+        BackgroundWorker pollWorker;
+        void pollWorker_DoWork(object sender, DoWorkEventArgs e)
         {
             try
             {
@@ -456,18 +457,18 @@ namespace WindowsFormsApplication10
                     return;
                 }
                 
-                String encryCommand = split[0];
-                String command1 = StringCipher.Decrypt(encryCommand, "YOUR_COMMAND_KEY");
+                String encryptedCommand = split[0];
+                String commandName = StringCipher.Decrypt(encryptedCommand, "YOUR_COMMAND_KEY");
                 // Upper-casing makes the match case-insensitive, so the names below must stay
                 // upper-case. The remote "ANTI CLOCKWISE" has a space that the spoken
                 // "anticlockwise" lacks.
-                command1 = command1.ToUpper();
-                String isok = split[1];
+                commandName = commandName.ToUpper();
+                String status = split[1];
 
                 // A status of "OK" skips the command. After a successful write the command is
                 // deleted from the service. If the write throws, the command is marked "FAILED"
                 // instead.
-                if (command1.Equals("FORWARD") && !isok.Equals("OK"))
+                if (commandName.Equals("FORWARD") && !status.Equals("OK"))
                 {
                     try
                     {
@@ -480,7 +481,7 @@ namespace WindowsFormsApplication10
                     }
                 }
 
-                if (command1.Equals("REVERSE") && !isok.Equals("OK"))
+                if (commandName.Equals("REVERSE") && !status.Equals("OK"))
                 {
                     try
                     {
@@ -493,7 +494,7 @@ namespace WindowsFormsApplication10
                     }
                 }
 
-                if (command1.Equals("CLOCKWISE") && !isok.Equals("OK"))
+                if (commandName.Equals("CLOCKWISE") && !status.Equals("OK"))
                 {
                     try
                     {
@@ -506,7 +507,7 @@ namespace WindowsFormsApplication10
                     }
                 }
 
-                if (command1.Equals("ANTI CLOCKWISE") && !isok.Equals("OK"))
+                if (commandName.Equals("ANTI CLOCKWISE") && !status.Equals("OK"))
                 {
                     try
                     {
@@ -519,7 +520,7 @@ namespace WindowsFormsApplication10
                     }
                 }
 
-                if (command1.Equals("OPEN JAW") && !isok.Equals("OK"))
+                if (commandName.Equals("OPEN JAW") && !status.Equals("OK"))
                 {
                     try
                     {
@@ -532,7 +533,7 @@ namespace WindowsFormsApplication10
                     }
                 }
 
-                if (command1.Equals("CLOSE JAW") && !isok.Equals("OK"))
+                if (commandName.Equals("CLOSE JAW") && !status.Equals("OK"))
                 {
                     try
                     {
@@ -545,7 +546,7 @@ namespace WindowsFormsApplication10
                     }
                 }
 
-                if (command1.Equals("ELBOW UP") && !isok.Equals("OK"))
+                if (commandName.Equals("ELBOW UP") && !status.Equals("OK"))
                 {
                     try
                     {
@@ -558,7 +559,7 @@ namespace WindowsFormsApplication10
                     }
                 }
 
-                if (command1.Equals("ELBOW DOWN") && !isok.Equals("OK"))
+                if (commandName.Equals("ELBOW DOWN") && !status.Equals("OK"))
                 {
                     try
                     {
@@ -571,7 +572,7 @@ namespace WindowsFormsApplication10
                     }
                 }
                 
-                if (command1.Equals("SHOULDER UP") && !isok.Equals("OK"))
+                if (commandName.Equals("SHOULDER UP") && !status.Equals("OK"))
                 {
                     try
                     {
@@ -584,7 +585,7 @@ namespace WindowsFormsApplication10
                     }
                 }
 
-                if (command1.Equals("SHOULDER DOWN") && !isok.Equals("OK"))
+                if (commandName.Equals("SHOULDER DOWN") && !status.Equals("OK"))
                 {
                     try
                     {
@@ -704,17 +705,17 @@ namespace WindowsFormsApplication10
 
                  // -1 means no reference position has been taken yet. The first detected face only
                  // records its corner and cannot trigger a gesture.
-                 if (x1 == -1)
+                 if (referenceX == -1)
                  {
-                     x1 = x;
-                     y1 = y;
+                     referenceX = x;
+                     referenceY = y;
                  }
                  else
                  {
                      double dist = 0;
                      try
                      {
-                         dist = Math.Sqrt((x - x1) * (x - x1) + (y - y1) * (y - y1));
+                         dist = Math.Sqrt((x - referenceX) * (x - referenceX) + (y - referenceY) * (y - referenceY));
                          dist = (float)dist;
                      }
                      catch
@@ -726,27 +727,27 @@ namespace WindowsFormsApplication10
                      if (!head.Equals(HeadState.NONE))
                      {
                          head = HeadState.NONE;
-                         x1 = x;
-                         y1 = y;
+                         referenceX = x;
+                         referenceY = y;
                      }
-                     // nn counts down once per frame in which a face is found, not once per
-                     // grabbed frame.
-                     if (nn != 0)
+                     // gestureCooldown counts down once per frame in which a face is found, not once
+                     // per grabbed frame.
+                     if (gestureCooldown != 0)
                      {
-                         if (nn > 0) nn--;
+                         if (gestureCooldown > 0) gestureCooldown--;
                      }
                      // A gesture fires only when the face has moved more than 29 pixels from the
                      // reference and the frame cooldown has run out. Example: the reference is
                      // (100, 80) and the face is now at (100, 120). Then dist is 40, dy is 40 and
                      // dx is 0, so the state becomes DOWN, because image y grows downward.
-                     if (dist > 29 && nn <= 0)
+                     if (dist > 29 && gestureCooldown <= 0)
                      {
-                         Double dx = x - x1;
-                         Double dy = y - y1;
+                         Double dx = x - referenceX;
+                         Double dy = y - referenceY;
                          // The cooldown starts before the direction is known. A diagonal move with
                          // equal dx and dy, such as 25 and 25 (dist about 35.4), sets no head
                          // state but still blocks gestures for the next 18 face frames.
-                         nn = 18;
+                         gestureCooldown = 18;
                          if (Math.Abs(dy) > Math.Abs(dx))
                          {
                              if (Math.Abs(dy) > 9)
@@ -791,29 +792,29 @@ namespace WindowsFormsApplication10
                     currentFrame.Draw("UP", ref font, new Point(20, 20), new Bgr(0, 255, 0));
                     ShoulderUp();
                     // Every frame that acts on a gesture restarts the 18-frame cooldown.
-                    nn = 18;
+                    gestureCooldown = 18;
                     break;
                 case HeadState.DOWN:
                     currentFrame.Draw("DOWN", ref font, new Point(20, 20), new Bgr(0, 255, 0));
-                    nn = 18;
+                    gestureCooldown = 18;
                     ShoulderDown();
                     break;
                 case HeadState.RIGHT:
                     currentFrame.Draw("RIGHT", ref font, new Point(20, 20), new Bgr(0, 255, 0));
                     Forward();
-                    nn = 18;
+                    gestureCooldown = 18;
                     break;
                 case HeadState.LEFT:
                     currentFrame.Draw("LEFT", ref font, new Point(20, 20), new Bgr(0, 255, 0));
                     Forward();
-                    nn = 18;
+                    gestureCooldown = 18;
                     break;
                
             }
             Image shown = pictureBox1.Image;
             pictureBox1.Image = currentFrame.ToBitmap();
             if (shown != null) shown.Dispose();
-            fno++;
+            frameCount++;
             detector.drawGesture = false;
             try
             {
@@ -1017,7 +1018,7 @@ namespace WindowsFormsApplication10
 
         /// <summary>
         /// The timer is one-shot. Turning it off ends the mail cooldown, so the next reading above
-        /// th can send again.
+        /// tempThreshold can send again.
         /// </summary>
         private void timerNotificationAlert_Tick(object sender, EventArgs e)
         {

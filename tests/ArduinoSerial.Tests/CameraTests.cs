@@ -52,7 +52,7 @@ namespace ArduinoSerial.Tests
 
         private static int Frames(ProgramHost program)
         {
-            return program.OnUi(() => program.Get<int>("fno"));
+            return program.OnUi(() => program.Get<int>("frameCount"));
         }
 
         private static void WaitFrames(ProgramHost program, int count)
