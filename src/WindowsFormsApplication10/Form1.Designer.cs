@@ -123,7 +123,7 @@ namespace WindowsFormsApplication10
             // timNotDelay
             // 
             this.timNotDelay.Interval = 20000;
-            this.timNotDelay.Tick += new System.EventHandler(this.timer1_Tick);
+            this.timNotDelay.Tick += new System.EventHandler(this.timNotDelay_Tick);
             // 
             // listBox1
             // 

@@ -232,7 +232,7 @@ namespace WindowsFormsApplication10
                 if (reading > 800)
                 {
                     // timNotDelay limits the service notification to one every 20 seconds, and
-                    // timer1_Tick turns it off again.
+                    // timNotDelay_Tick turns it off again.
                     if (!timNotDelay.Enabled)
                     {
                         iotClient.InsertNotification(projId, ipAddress, "VALUE EXCEEDS 800", DateTime.Now);
@@ -384,7 +384,7 @@ namespace WindowsFormsApplication10
 
         }
 
-        private void timer1_Tick(object sender, EventArgs e)
+        private void timNotDelay_Tick(object sender, EventArgs e)
         {
            t.Elapsed -= new System.Timers.ElapsedEventHandler(t_Elapsed);
            t.Elapsed += new System.Timers.ElapsedEventHandler(t_Elapsed);
@@ -945,14 +945,14 @@ namespace WindowsFormsApplication10
             Grammar exit = new Grammar(new GrammarBuilder("exit"));
             _recognizer.LoadGrammar(exit);
             _recognizer.RequestRecognizerUpdate();
-            _recognizer.SpeechRecognized += new EventHandler<SpeechRecognizedEventArgs>(_recognizeSpeechAndWriteToConsole_SpeechRecognized);
-            _recognizer.SpeechRecognitionRejected += _recognizeSpeechAndWriteToConsole_SpeechRecognitionRejected;
+            _recognizer.SpeechRecognized += new EventHandler<SpeechRecognizedEventArgs>(_recognizer_SpeechRecognized);
+            _recognizer.SpeechRecognitionRejected += _recognizer_SpeechRecognitionRejected;
             _recognizer.SetInputToDefaultAudioDevice();
             // Multiple keeps the engine listening after each result instead of stopping at the
             // first one.
             _recognizer.RecognizeAsync(RecognizeMode.Multiple);
         }
-        private static void _recognizeSpeechAndWriteToConsole_SpeechRecognized(object sender, SpeechRecognizedEventArgs e)
+        private static void _recognizer_SpeechRecognized(object sender, SpeechRecognizedEventArgs e)
         {
             String command = e.Result.Text;
             speaker.Rate = -4;
@@ -1006,7 +1006,7 @@ namespace WindowsFormsApplication10
                 ClockWise();
             }
         }
-        private static void _recognizeSpeechAndWriteToConsole_SpeechRecognitionRejected(object sender, SpeechRecognitionRejectedEventArgs e)
+        private static void _recognizer_SpeechRecognitionRejected(object sender, SpeechRecognitionRejectedEventArgs e)
         {
 
         }
