@@ -716,7 +716,6 @@ namespace WindowsFormsApplication10
                      try
                      {
                          dist = Math.Sqrt((x - referenceX) * (x - referenceX) + (y - referenceY) * (y - referenceY));
-                         dist = (float)dist;
                      }
                      catch
                      {
@@ -864,10 +863,9 @@ namespace WindowsFormsApplication10
 
         private void button5_Click(object sender, EventArgs e)
         {
-            Button b = (Button)sender;
             // The button caption doubles as the streaming state, so renaming it changes which
             // branch runs.
-            if (b.Text.Equals("Start Streaming"))
+            if (button5.Text.Equals("Start Streaming"))
             {
                 _Server = new ImageStreamingServer();
                 _Server.Interval = 1000;
