@@ -34,7 +34,7 @@ namespace WindowsFormsApplication10
         string ipAddress = "";
        
        
-        public double threshold = 250;
+        public double motionThreshold = 250;
 
         string s = "";
         string logRecord = "";
@@ -194,9 +194,9 @@ namespace WindowsFormsApplication10
                     // RecognizeSpeechAndControlRobot sets to en-GB on Connect, so "31.5" reads as
                     // 31.5.
                     temp = double.Parse(val);
-                    // The mail alert compares against tempThreshold, and threshold is not read here.
-                    // Example: with tempThreshold at 40, a reading of 45.5 starts a mail and room
-                    // temperature does not.
+                    // The mail alert compares against tempThreshold, and motionThreshold is not
+                    // read here. Example: with tempThreshold at 40, a reading of 45.5 starts a mail
+                    // and room temperature does not.
                     if (temp > tempThreshold)
                     {
                         // timerNotificationAlert is a 30-second cooldown, and no new mail starts

@@ -8,7 +8,7 @@ namespace motion
     /// <summary>
     /// Two-frame difference detector: a pixel whose grey level changed by more than
     /// PixelDifference since the previous frame is moving. When more pixels move than the form's
-    /// threshold, they are painted red and the form shows "Motion Detected".
+    /// motionThreshold, they are painted red and the form shows "Motion Detected".
     /// </summary>
     public class MotionDetector1 : IMotionDetector
     {
@@ -45,7 +45,7 @@ namespace motion
                         }
                     }
                 }
-                if (count > mForm.threshold)
+                if (count > mForm.motionThreshold)
                 {
                     drawGesture = true;
                     for (int y = 0; y < image.Height; y++)
