@@ -82,16 +82,19 @@ namespace ArduinoSerial.Tests
         }
 
         /// <summary>
-        /// Picks the device's port (or none), presses Connect, and returns what the message box said.
+        /// Picks the device's port (or none), presses Connect, and returns what the message box said
+        /// once the click has run to its end.
         /// </summary>
         public string Connect(bool choosePort = true)
         {
             OnUi(() => Get<ComboBox>("comboBox1").SelectedItem = choosePort ? PortName : null);
-            Form.BeginInvoke((Action)(() => Get<Button>("button2").PerformClick()));
+            bool clicked = false;
+            Form.BeginInvoke((Action)(() => { Get<Button>("button2").PerformClick(); clicked = true; }));
             Form box = null;
             WaitFor(() => (box = OnUi(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != Form))) != null);
             string text = OnUi(() => (string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
             OnUi(() => { box.Close(); return 0; });
+            WaitFor(() => OnUi(() => clicked));
             return text;
         }
 
